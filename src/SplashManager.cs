@@ -11,6 +11,7 @@ public class SplashManager : MonoBehaviour {
 	void Start () {
         // Keeps the slider updating while the next level replaces this scene.
         DontDestroyOnLoad(this.gameObject);
+        StartCoroutine(LoadNextLevel());
 	}
 	
 	// Update is called once per frame

@@ -238,7 +238,7 @@ public class control_Manager : MonoBehaviour
 		timeScaleZero = false;
 		AutoControl = false;
 		switchBtn = false;
-		GameButtonClick.isPause = false;
+		ButtonClick.isPause = false;
 
       checkValue = 0;
 	  zoomImage.SetActive(false);
@@ -304,7 +304,7 @@ public class control_Manager : MonoBehaviour
 	{
      // The binocular button is drawn only while the player is alive, the game has not ended and it
      // is not paused.
-     if (PlayerCollision.playerhealth > 0 && !gameFailed && !GameButtonClick.isPause)
+     if (PlayerCollision.playerhealth > 0 && !gameFailed && !ButtonClick.isPause)
 						GUI.DrawTexture (zoomRect, zoomButton);
 	}
 	
@@ -376,7 +376,7 @@ public class control_Manager : MonoBehaviour
 			}
 		// For Demo GamePlay
 
-			if(game_helath_Ovr== false && gameFailed == false && GameButtonClick.isPause == false){
+			if(game_helath_Ovr== false && gameFailed == false && ButtonClick.isPause == false){
 
 				// GameFinish 1 blocks fire, zoom and turret input in this script and in
 				// turretRotate.
@@ -387,7 +387,7 @@ public class control_Manager : MonoBehaviour
 		
 			
 
-		if(PlayerCollision.playerhealth >=0 && gameFailed==false && GameButtonClick.isPause == false)
+		if(PlayerCollision.playerhealth >=0 && gameFailed==false && ButtonClick.isPause == false)
 		{
 		if(Application.loadedLevel==2)
 		{		
@@ -418,7 +418,7 @@ public class control_Manager : MonoBehaviour
 		}	
 		
 		
-		if(PlayerCollision.playerhealth <= 0 || gameFailed==true || GameButtonClick.isPause == true)
+		if(PlayerCollision.playerhealth <= 0 || gameFailed==true || ButtonClick.isPause == true)
 		{		
 		MissionText.text=null;
 		}
@@ -436,7 +436,7 @@ public class control_Manager : MonoBehaviour
 		 && PlayerPrefs.GetInt("DemoFinish") == 1)
 		{
 		print("Escape Pressed");
-		GameButtonClick.isPause = !GameButtonClick.isPause;
+		ButtonClick.isPause = !ButtonClick.isPause;
 		}
 		
 		
@@ -495,7 +495,7 @@ public class control_Manager : MonoBehaviour
 			closestLink=null;
 			}
 		
-		if(game_helath_Ovr == true || gameFailed == true || GameButtonClick.isPause== true)
+		if(game_helath_Ovr == true || gameFailed == true || ButtonClick.isPause== true)
 		{
 		control_Manager.pauseVarForMusic=true;
 			
@@ -522,7 +522,7 @@ public class control_Manager : MonoBehaviour
 		dMeter.SetActive(false);
 		// The pause ad fires only for a pause by the player, not for the failed screen. The heyzp
 		// flag allows it once until play resumes.
-		if(GameButtonClick.isPause == true)
+		if(ButtonClick.isPause == true)
 			heyzp();
 		}
 		
@@ -588,7 +588,7 @@ public class control_Manager : MonoBehaviour
 		}
 
 		// pause condition
-		if(GameButtonClick.isPause)
+		if(ButtonClick.isPause)
 			{
 			// during pause 
 			if(!AdsHyzap)
@@ -617,7 +617,7 @@ public class control_Manager : MonoBehaviour
 				control_Manager.pauseVarForMusic= true;
 				PauseDialog.gameObject.SetActive(true);
 			}
-		else if(GameButtonClick.isPause == false)
+		else if(ButtonClick.isPause == false)
 			{
 			control_Manager.pauseVarForMusic= false;
 			tipText.text = null;
@@ -706,7 +706,7 @@ public class control_Manager : MonoBehaviour
 		
 		if(sendZoomLink == true || Gun_Camera_CS.Camera_Flag == true )
 		{
-			if (PlayerCollision.playerhealth > 0 && gameFailed==false && GameButtonClick.isPause == false)
+			if (PlayerCollision.playerhealth > 0 && gameFailed==false && ButtonClick.isPause == false)
 			{
 			
 				zoomImage.SetActive (true);
@@ -745,7 +745,7 @@ public class control_Manager : MonoBehaviour
 				}
 			}
 		} else if(sendZoomLink == false &&  PlayerCollision.playerhealth > 0 && gameFailed == false && 
-		GameButtonClick.isPause == false ) {
+		ButtonClick.isPause == false ) {
 			zoomScroll.SetActive (false);
 			zoomImage.SetActive (false);
 				
