@@ -112,7 +112,7 @@ public static class Program
 
 	static void Show ()
 	{
-		Console.WriteLine ("level {0}, time scale {1}, time {2:0.00}", Application.loadedLevel, Time.timeScale, Time.time);
+		Console.WriteLine ("level {0}, time scale {1}, time {2:0.00}, volume {3}", Application.loadedLevel, Time.timeScale, Time.time, AudioListener.volume);
 		Console.WriteLine ("objects: " + string.Join (", ", Engine.objects.Where (g => g.activeSelf).Select (g => g.name)));
 		foreach (GameObject g in Engine.objects.Where (g => g.activeSelf)) {
 			Vector3 facing = g.transform.rotation * new Vector3 (0, 0, 1);

@@ -194,6 +194,12 @@ public class ButtonClick : MonoBehaviour {
 		SpecTank6.gameObject.SetActive (false);
 		SpecTank7.gameObject.SetActive (false);
 		ShopTan1Text1.SetActive (true);
+		ShopTan1Text2.gameObject.SetActive (false);
+		ShopTan1Text3.gameObject.SetActive (false);
+		ShopTan1Text4.gameObject.SetActive (false);
+		ShopTan1Text5.gameObject.SetActive (false);
+		ShopTan1Text6.gameObject.SetActive (false);
+		ShopTan1Text7.gameObject.SetActive (false);
 		priceButton.gameObject.SetActive (false);
 		purchaseButton.gameObject.SetActive (false);
 		missionButton.gameObject.SetActive (true);
@@ -572,9 +578,7 @@ public class ButtonClick : MonoBehaviour {
 			}
 			else
 			{
-				// This key differs from the "activePlayer2Status" that Tank3 reads, so it does not
-				// change that tank's status.
-				PlayerPrefs.SetInt("activePlayer2Status3",0);
+				PlayerPrefs.SetInt("activePlayer2Status",0);
 				PurchaseTan1Text2.gameObject.SetActive(true);
 				Invoke("falseText",1);
 			}
@@ -719,9 +723,8 @@ public class ButtonClick : MonoBehaviour {
 		MenuManager.isQuit = false;
 		MissionMenu.SetActive (false);
 		loading.enabled = true;
-		// Missions 4, 5 and 6 show the mission 3 objective texts.
-		mission3Objective.enabled = true;
-		mission3Objective1.enabled = true;
+		mission4Objective.enabled = true;
+		mission4Objective1.enabled = true;
 		AdsManager.Instance.ShowInterstitial ();
 	}
 	
@@ -733,8 +736,8 @@ public class ButtonClick : MonoBehaviour {
 		MenuManager.isQuit = false;
 		MissionMenu.SetActive (false);
 		loading.enabled = true;
-		mission3Objective.enabled = true;
-		mission3Objective1.enabled = true;
+		mission5Objective.enabled = true;
+		mission5Objective1.enabled = true;
 		AdsManager.Instance.ShowInterstitial ();
 	}
 	
@@ -746,8 +749,8 @@ public class ButtonClick : MonoBehaviour {
 		MenuManager.isQuit = false;
 		MissionMenu.SetActive (false);
 		loading.enabled = true;
-		mission3Objective.enabled = true;
-		mission3Objective1.enabled = true;
+		mission6Objective.enabled = true;
+		mission6Objective1.enabled = true;
 		AdsManager.Instance.ShowInterstitial ();
 	}
 	
