@@ -33,10 +33,9 @@ public class speedometer : MonoBehaviour
     void Update()
     {
       
-        // Multiplying by deltaTime makes the shown value depend on the frame rate, not only on
-        // speed. 2.237 converts m/s to mph, and 3.6 converts m/s to km/h.
-        mph = rigidbody.velocity.magnitude * 2.23700 *Time.deltaTime;
-        kph = rigidbody.velocity.magnitude * 3.6 *Time.deltaTime;
+        // 2.237 converts m/s to mph, and 3.6 converts m/s to km/h.
+        mph = rigidbody.velocity.magnitude * 2.23700;
+        kph = rigidbody.velocity.magnitude * 3.6;
 	
      displayV = (float)kph*10;
 	 speed.text = displayV.ToString("0.00");

@@ -23,8 +23,8 @@ public class turretRotate : MonoBehaviour
 	if(control_Manager.AutoControl == false && 
 	PlayerPrefs.GetInt("GameFinish") == 0
 	  ){
-			// The step is per frame, not scaled by time, so turn speed depends on frame rate.
-			transform.Rotate (0, speed * js.position.x, 0);
+			// speed is in degrees a second at full stick.
+			transform.Rotate (0, speed * js.position.x * Time.deltaTime, 0);
 			if(Mathf.Abs(js.position.x) < 0.1f){
 				audio.Stop();
 				}
