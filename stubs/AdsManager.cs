@@ -1,12 +1,16 @@
 // Stand-in for the ad mediation plug-in, which is not on these machines: each call logs which ad
-// the game asked for; no ad is shown.
+// the game asked for, once while it asks for the same ad again and again; no ad is shown.
 using UnityEngine;
 
 public class AdsManager
 {
 	public static AdsManager Instance { get; } = new AdsManager ();
 
-	void Ask (string ad) { Engine.Log ("ad asked for: " + ad); }
+	void Ask (string ad)
+	{
+		if (Engine.log.Count == 0 || Engine.log[Engine.log.Count - 1] != "ad asked for: " + ad)
+			Engine.Log ("ad asked for: " + ad);
+	}
 	public void ShowInterstitial () { Ask ("ShowInterstitial"); }
 	public void ShowStartApp () { Ask ("ShowStartApp"); }
 	public void HideBannner () { Ask ("HideBannner"); }
