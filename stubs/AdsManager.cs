@@ -8,8 +8,9 @@ public class AdsManager
 
 	void Ask (string ad)
 	{
-		if (Engine.log.Count == 0 || Engine.log[Engine.log.Count - 1] != "ad asked for: " + ad)
-			Engine.Log ("ad asked for: " + ad);
+		string line = "ad asked for: " + ad;
+		if (Engine.log.Count == 0 || Engine.log[Engine.log.Count - 1] != line)
+			Engine.Log (line);
 	}
 	public void ShowInterstitial () { Ask ("ShowInterstitial"); }
 	public void ShowStartApp () { Ask ("ShowStartApp"); }

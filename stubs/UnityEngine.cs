@@ -379,9 +379,9 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in all.Where (b => !b.awoken).ToList ())
 				if (b.gameObject.active && !b.destroyed) { b.awoken = true; Call (b, "Awake", null); }
 			foreach (MonoBehaviour b in all)
-				if (b.enabled && b.gameObject.active && !b.started && !b.destroyed) { b.started = true; Call (b, "Start", null); }
+				if (!b.started && Runs (b)) { b.started = true; Call (b, "Start", null); }
 			foreach (MonoBehaviour b in all)
-				if (b.enabled && b.gameObject.active && b.started && !b.destroyed) Call (b, "Update", null);
+				if (b.started && Runs (b)) Call (b, "Update", null);
 			foreach (Pending p in invokes.Where (p => p.due <= time + 1e-6).ToList ()) {
 				invokes.Remove (p);
 				if (!p.target.destroyed) Call (p.target, p.method, null);
@@ -392,13 +392,15 @@ namespace UnityEngine
 			}
 			drawn.Clear ();
 			foreach (MonoBehaviour b in all)
-				if (b.enabled && b.gameObject.active && b.started && !b.destroyed) { guiAngle = 0; Call (b, "OnGUI", null); }
+				if (b.started && Runs (b)) { guiAngle = 0; Call (b, "OnGUI", null); }
 			foreach (AsyncOperation op in loads.ToList ()) {
 				op.progress = Math.Min (1, op.progress + 0.25f);
 				if (op.progress >= 1) { loads.Remove (op); Load (op.level); op.isDone = true; }
 			}
 			if (nextLevel >= 0) Load (nextLevel);
 		}
+
+		static bool Runs (MonoBehaviour b) { return b.enabled && b.gameObject.active && !b.destroyed; }
 
 		static void Load (int level)
 		{
