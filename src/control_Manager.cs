@@ -475,7 +475,12 @@ public class control_Manager : MonoBehaviour
 			// shows. Both Invokes are queued on every frame of death.
 			Invoke ("PlayerDeactive",1.5f);
 			Invoke ("over",2f);
+			// addmobH resets the flag while the player is alive, so the ad is asked for once a death.
+			if(addmobInt){
+			addmobInt = false;
+			addmobIntH = true;
 			AdsManager.Instance.ShowHeyzappUnityAndAdmob ();
+			}
 		}
 		else {
 			addmobH(); 

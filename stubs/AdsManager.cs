@@ -1,17 +1,12 @@
 // Stand-in for the ad mediation plug-in, which is not on these machines: each call logs which ad
-// the game asked for, once while it asks for the same ad again and again; no ad is shown.
+// the game asked for; no ad is shown.
 using UnityEngine;
 
 public class AdsManager
 {
 	public static AdsManager Instance { get; } = new AdsManager ();
 
-	void Ask (string ad)
-	{
-		string line = "ad asked for: " + ad;
-		if (Engine.log.Count == 0 || Engine.log[Engine.log.Count - 1] != line)
-			Engine.Log (line);
-	}
+	void Ask (string ad) { Engine.Log ("ad asked for: " + ad); }
 	public void ShowInterstitial () { Ask ("ShowInterstitial"); }
 	public void ShowStartApp () { Ask ("ShowStartApp"); }
 	public void HideBannner () { Ask ("HideBannner"); }

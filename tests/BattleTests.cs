@@ -101,6 +101,7 @@ public class BattleTests
 		Assert.False (Play.Shown ("MissionFailed"));
 		Play.Run ("wait 2.1");
 		Assert.True (Play.Shown ("MissionFailed"));
+		Assert.Single (Engine.log, line => line == "ad asked for: ShowHeyzappUnityAndAdmob");
 	}
 
 	[Fact]
