@@ -616,7 +616,8 @@ public class control_Manager : MonoBehaviour
 					tipText.text="Keep on Moving the Tank. Don't Stick to one Place.";
 					}
 					AdsHyzap = true;
-					AdsManager.Instance.ShowUnityaddAndHeyzapp ();
+					// heyzp has asked for this pause's ad already, so its flag keeps it to one.
+					heyzp ();
 				}
 
 				control_Manager.pauseVarForMusic= true;
