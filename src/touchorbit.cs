@@ -27,8 +27,10 @@ public class touchorbit : MonoBehaviour {
 				// Drag deltas accumulate into yaw and pitch; 0.02 scales pixels, so a 50-pixel
 				// drag at xspeed 1 turns 1 degree.
 				x += touch.deltaPosition.x * xspeed * 0.02f;
-				// Subtracted so dragging upward tilts the camera down; pitch is never clamped.
-				y -= touch.deltaPosition.y * yspeed * 0.02f; }
+				// Subtracted so dragging upward tilts the camera up; pitch stops at straight up
+				// or down, so the camera never turns over.
+				y -= touch.deltaPosition.y * yspeed * 0.02f;
+				y = Mathf.Clamp(y, -90f, 90f); }
 		}
 		
 		Quaternion rotation = Quaternion.Euler(y,x,0);

@@ -179,6 +179,7 @@ namespace UnityEngine
 	{
 		public const float Infinity = float.PositiveInfinity;
 		public static float Abs (float f) { return Math.Abs (f); }
+		public static float Clamp (float value, float min, float max) { return Math.Clamp (value, min, max); }
 		public static float Lerp (float a, float b, float t) { return a + (b - a) * Math.Clamp (t, 0f, 1f); }
 	}
 
