@@ -172,9 +172,8 @@ public class ButtonClick : MonoBehaviour {
 			// AsyncOperation.progress runs from 0 to 1, and the label shows it as a whole percent:
 			// 0.456 gives "45%".
 			loadSlider.value=async.progress;
-			float phroggressSotopFloat=(loadSlider.value*100);
-			int progressStopInt=(int)phroggressSotopFloat;
-			LoadText.text=""+progressStopInt+"%";
+			int progressPercent=(int)(loadSlider.value*100);
+			LoadText.text=""+progressPercent+"%";
 		}
 				
 	}
