@@ -85,7 +85,7 @@ public class control_Manager : MonoBehaviour
 	public GameObject enemy2;
 	public Text MissionTankReward,MissionReward,totalMissionReward;
 	 public static int count;
-	int misssionReawd;
+	int missionCash;
 	 public static int totalGameCash;
 	int totalMission;
 	public static bool StopTank;
@@ -328,32 +328,32 @@ public class control_Manager : MonoBehaviour
 	if(gameFailed)
 			{
 			if(Application.loadedLevel==2){
-			misssionReawd=5000;
+			missionCash=5000;
 			}
 			if(Application.loadedLevel==3){
-			misssionReawd=7000;
+			missionCash=7000;
 			}
 			if(Application.loadedLevel==4){
-			misssionReawd=9000;
+			missionCash=9000;
 			}
 			if(Application.loadedLevel==5){
-			misssionReawd=9000;
+			missionCash=9000;
 			}
 			if(Application.loadedLevel==6){
-			misssionReawd=9000;
+			missionCash=9000;
 			}
 		
 			if(Application.loadedLevel==7){
-			misssionReawd=9000;
+			missionCash=9000;
 			}
 			if(Application.loadedLevel==8){
-			misssionReawd=12000;
+			missionCash=12000;
 			}
 
 			MissionTankReward.text="Tank Destroy Reward : 1000*"+count.ToString()+"$ ="
 			+CashReward.ToString()+"$";
-			MissionReward.text="Mission Reward: "+misssionReawd.ToString()+"$";
-			 totalMission=CashReward+misssionReawd;
+			MissionReward.text="Mission Reward: "+missionCash.ToString()+"$";
+			 totalMission=CashReward+missionCash;
 			totalMissionReward.text="Total Reward: "+totalMission+"$";
 			totalGameCash=totalMission;		
 			// Update runs every frame while the round is over. This flag adds the reward to the
@@ -493,7 +493,7 @@ public class control_Manager : MonoBehaviour
 		if (AutoControl == true && PlayerCollision.playerhealth > 0 && EnemyHealth.GameFinish==false) 
 		{
 		JoyRotate.gameObject.SetActive(false);
-			findCloset();
+			findClosest();
 			}
 		else {
 			JoyRotate.gameObject.SetActive(true);
@@ -686,11 +686,11 @@ public class control_Manager : MonoBehaviour
 		     for (int i = 0; i < Input.touchCount; i++)
 		      {
 		      	Touch t = Input.GetTouch(i);
-		      	Vector3 ff = t.position;
+		      	Vector3 guiPosition = t.position;
 		      	// The y value is flipped to GUI space to match the drawn binocular rectangle.
-		      	ff.y = Screen.height - ff.y; 
+		      	guiPosition.y = Screen.height - guiPosition.y; 
 				
-		      	if (MobileTouchPosition.Contains(ff) && PlayerPrefs.GetInt("GameFinish") == 0 && t.phase == TouchPhase.Began  )
+		      	if (MobileTouchPosition.Contains(guiPosition) && PlayerPrefs.GetInt("GameFinish") == 0 && t.phase == TouchPhase.Began  )
 		        { 
 					if(PlayerPrefs.GetInt("DemoFinish") == 1)
 					{  
@@ -725,7 +725,7 @@ public class control_Manager : MonoBehaviour
 					if(DemoScript.Scrolltouch4 == true)
 						{
 						zoomScroll.SetActive (true);
-						Invoke("ScroolCalled",2f);
+						Invoke("ScrollCalled",2f);
 						}
 				}
 			zScroll=zoomScroll.GetComponent<Slider>();
@@ -767,7 +767,7 @@ public class control_Manager : MonoBehaviour
 			
 				if (switchBtn == false) {
 						///
-						findCloset();
+						findClosest();
 						switchBtn = true;
 					} else if (switchBtn == true) {
 						switchBtn = false;
@@ -780,7 +780,7 @@ public class control_Manager : MonoBehaviour
 
 					if (switchBtn == false) 
 						{
-						findCloset ();
+						findClosest ();
 						switchBtn = true;
 						} 
 					else if (switchBtn == true) 
@@ -789,7 +789,7 @@ public class control_Manager : MonoBehaviour
 						}
 			}
 	}
-	void ScroolCalled()
+	void ScrollCalled()
 	{
 	}
 	void ZoomCalled()
@@ -847,8 +847,8 @@ public class control_Manager : MonoBehaviour
 		game_helath_Ovr=true;
 		}
 		
-		//Closet Enemy Find also Switch Between Two Enemy
-	void findCloset() {
+		//Closest Enemy Find also Switch Between Two Enemy
+	void findClosest() {
 
 	if (player.gameObject || player2.gameObject) {
 			GameObject playerP = GameObject.FindGameObjectWithTag("PlayerP");
