@@ -361,9 +361,7 @@ public class control_Manager : MonoBehaviour
 			if(ScoreAddonce == true)
 			{
 				ScoreAddonce = false;
-				int temppoints = PlayerPrefs.GetInt("HighCash");
-				temppoints = temppoints+  totalMission;
-				PlayerPrefs.SetInt ("HighCash", temppoints);	
+				PlayerPrefs.SetInt ("HighCash", PlayerPrefs.GetInt("HighCash") + totalMission);	
 			}
 			PlayerPrefs.SetInt("totalMissionCash",totalMission);
 			}

@@ -25,8 +25,7 @@ public class speedometer : MonoBehaviour
         
         mph =0;
         kph =0;
-      GameObject sd = GameObject.Find("dMeter");
-      speed = sd.GetComponent<Text>();
+      speed = GameObject.Find("dMeter").GetComponent<Text>();
 
     }
 

@@ -20,8 +20,7 @@ public class touchorbit : MonoBehaviour {
 	void Update () {
 		margin= new Rect(0,0, Screen.width, Screen.height);
 		print(""+x);
-		float touchCount = Input.touchCount;
-		for (int t=0; t< touchCount; t++){
+		for (int t=0; t< Input.touchCount; t++){
 			Touch touch = Input.GetTouch(t);
 			if (margin.Contains(touch.position)) {	
 				// Drag deltas accumulate into yaw and pitch; 0.02 scales pixels, so a 50-pixel
